@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class flowerScript2 : MonoBehaviour {
+    public flowerScript2(){
+    }
+
+    public virtual void Start(){
+        // Called by name, so renaming dropFlower stops drops silently; drops at 1, 3, 5 seconds.
+        InvokeRepeating("dropFlower", 1, 2);
+    }
+
+    public virtual void Update(){
+    }
+
+    public virtual void dropFlower(){
+        Object.Instantiate(prefab, transform.position, Quaternion.identity);
+    }
+
+    public virtual void Main(){
+    }
+}

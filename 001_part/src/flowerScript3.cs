@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class flowerScript3 : MonoBehaviour {
+    public flowerScript3(){
+    }
+
+    public virtual void Start(){
+        // Called by name, so renaming dropFlower stops drops silently; drops at 1, 2, 3 seconds.
+        InvokeRepeating("dropFlower", 1, 1);
+    }
+
+    public virtual void Update(){
+    }
+
+    public virtual void dropFlower(){
+        Object.Instantiate(prefab, transform.position, Quaternion.identity);
+    }
+
+    public virtual void Main(){
+    }
+}

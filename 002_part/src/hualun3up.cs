@@ -1,0 +1,71 @@
+using UnityEngine;
+
+/// <summary>
+/// Ten click steps, up1 to up10.
+/// </summary>
+public class hualun3up : MonoBehaviour {
+	
+	public tk2dSpriteAnimator anim;
+	
+	[HideInInspector]
+	public bool up;
+	
+	public int idnum = 1;
+	
+	
+	void Start () 
+	{		
+		anim = (tk2dSpriteAnimator)transform.GetComponentInChildren<tk2dSpriteAnimator>();
+		if(anim == null)
+		{  
+			Debug.LogError("wrong");
+		}
+	}
+	
+	void Update ()
+	{
+		// Stops after idnum reaches 11.
+		if(Input.GetMouseButtonDown (0) && idnum < 11)
+		{
+			SetGameState(idnum);
+			idnum++;
+		}
+	}
+	
+	void SetGameState (int state)
+	{
+		switch (state) {
+		case 1:
+			anim.Play("up1");
+			break;
+		case 2:
+			anim.Play("up2");
+			break;
+		case 3:
+			anim.Play("up3");
+			break;
+		case 4:
+			anim.Play("up4");
+			break;
+		case 5:
+			anim.Play("up5");
+			break;
+		case 6:
+			anim.Play("up6");
+			break;
+		case 7:
+			anim.Play("up7");
+			break;
+		case 8:
+			anim.Play("up8");
+			break;
+		case 9:
+			anim.Play("up9");
+			break;
+		case 10:
+			anim.Play("up10");
+			break;
+		}
+
+		}
+}
