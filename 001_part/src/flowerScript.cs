@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class flowerScript : MonoBehaviour {
+    public GameObject prefab;
+
     public flowerScript(){
     }
 

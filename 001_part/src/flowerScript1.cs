@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class flowerScript1 : MonoBehaviour {
+    public GameObject prefab;
+
     public flowerScript1(){
     }
 
