@@ -44,11 +44,11 @@ public static class Program
 			Named("joystick").GetComponent<EasyJoystick>().stick = new Vector2(Number(words[1]), Number(words[2]));
 			break;
 		case "wait":
-			for (int i = 1; i < int.Parse(words[1]); i++)
+			for (int i = 0; i < int.Parse(words[1]); i++)
 			{
 				Scenes.Step();
 			}
-			break;
+			return;
 		case "touch":
 			GameObject a = Named(words[1]), b = Named(words[2]);
 			Touch(a, b);
