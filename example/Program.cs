@@ -91,9 +91,13 @@ public static class Program
 			if (shown.activeSelf)
 			{
 				tk2dSpriteAnimator animator = shown.GetComponent<tk2dSpriteAnimator>();
+				Camera camera = shown.GetComponent<Camera>();
+				Renderer renderer = shown.GetComponent<Renderer>();
 				float turned = shown.transform.eulerAngles.z;
 				Console.WriteLine("  " + shown.name + " [" + shown.tag + "] at " + shown.transform.position
 					+ (turned != 0 ? " turned " + turned.ToString("0.#", CultureInfo.InvariantCulture) : "")
+					+ (camera != null ? " aspect " + camera.aspect.ToString("0.##", CultureInfo.InvariantCulture) : "")
+					+ (renderer != null ? " sorting order " + renderer.sortingOrder : "")
 					+ (animator != null ? " playing " + animator.clipPlaying : ""));
 			}
 		}
