@@ -20,6 +20,12 @@ namespace UnityEngine
 		private static readonly List<Invocation> invocations = new List<Invocation>();
 		private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
+		// The clock in double, so that invocations fall due on the frame they name.
+		private static double Now
+		{
+			get { return frames * Time.deltaTime; }
+		}
+
 		private class Invocation
 		{
 			public MonoBehaviour behaviour;
@@ -65,7 +71,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			Time.time = (float)(frames * Time.deltaTime);
+			Time.time = (float)Now;
 			foreach (MonoBehaviour behaviour in Active(false))
 			{
 				if (!behaviour.started && behaviour.gameObject.activeSelf)
@@ -78,7 +84,7 @@ namespace UnityEngine
 			Each("Update");
 			foreach (Invocation invocation in invocations.ToArray())
 			{
-				if (invocation.due <= frames * Time.deltaTime + 1e-6)
+				if (invocation.due <= Now + 1e-6)
 				{
 					invocations.Remove(invocation);
 					if (!invocation.behaviour.gameObject.destroyed)
@@ -125,9 +131,7 @@ namespace UnityEngine
 			MonoBehaviour behaviour = component as MonoBehaviour;
 			if (behaviour != null && !loading && component.gameObject.inScene && component.gameObject.activeSelf)
 			{
-				behaviour.awoken = true;
-				Send(behaviour, "Awake", null);
-				Send(behaviour, "OnEnable", null);
+				Enable(behaviour);
 			}
 		}
 
@@ -143,7 +147,7 @@ namespace UnityEngine
 			}
 			else
 			{
-				Disable(gameObject);
+				SendAwoken(gameObject, "OnDisable");
 			}
 		}
 
@@ -157,7 +161,7 @@ namespace UnityEngine
 
 		internal static void Invoke(MonoBehaviour behaviour, string method, float time, float repeat)
 		{
-			invocations.Add(new Invocation { behaviour = behaviour, method = method, due = frames * Time.deltaTime + time, repeat = repeat });
+			invocations.Add(new Invocation { behaviour = behaviour, method = method, due = Now + time, repeat = repeat });
 		}
 
 		// Finds the message by name on the class or a base class, public or not. An exception from
@@ -230,24 +234,30 @@ namespace UnityEngine
 				MonoBehaviour behaviour = component as MonoBehaviour;
 				if (behaviour != null)
 				{
-					if (!behaviour.awoken)
-					{
-						behaviour.awoken = true;
-						Send(behaviour, "Awake", null);
-					}
-					Send(behaviour, "OnEnable", null);
+					Enable(behaviour);
 				}
 			}
 		}
 
-		private static void Disable(GameObject gameObject)
+		private static void Enable(MonoBehaviour behaviour)
+		{
+			if (!behaviour.awoken)
+			{
+				behaviour.awoken = true;
+				Send(behaviour, "Awake", null);
+			}
+			Send(behaviour, "OnEnable", null);
+		}
+
+		// Only components that have had Awake hear OnDisable and OnDestroy.
+		private static void SendAwoken(GameObject gameObject, string message)
 		{
 			foreach (Component component in gameObject.components.ToArray())
 			{
 				MonoBehaviour behaviour = component as MonoBehaviour;
 				if (behaviour != null && behaviour.awoken)
 				{
-					Send(behaviour, "OnDisable", null);
+					Send(behaviour, message, null);
 				}
 			}
 		}
@@ -261,16 +271,9 @@ namespace UnityEngine
 			}
 			if (gameObject.activeSelf)
 			{
-				Disable(gameObject);
+				SendAwoken(gameObject, "OnDisable");
 			}
-			foreach (Component component in gameObject.components.ToArray())
-			{
-				MonoBehaviour behaviour = component as MonoBehaviour;
-				if (behaviour != null && behaviour.awoken)
-				{
-					Send(behaviour, "OnDestroy", null);
-				}
-			}
+			SendAwoken(gameObject, "OnDestroy");
 			gameObject.destroyed = true;
 			objects.Remove(gameObject);
 		}
