@@ -102,6 +102,30 @@ public class WheelTests : SceneTest
 		Assert.Equal(boardX - 0.4f, At("board3").x, 3);
 	}
 
+	// The third menu opened after another second wheel: its pieces go too, and nothing touches
+	// them once they are destroyed.
+	[Fact]
+	public void ThirdWheelAlsoRemovesAnotherSecondWheel()
+	{
+		SecondWheel("click 557 162");
+		System.IO.TextWriter output = System.Console.Out;
+		System.IO.StringWriter log = new System.IO.StringWriter();
+		System.Console.SetOut(log);
+		try
+		{
+			Run("touch Player2 wheelIcon3", "wait 1", "click 562 112", "wait 3");
+		}
+		finally
+		{
+			System.Console.SetOut(output);
+		}
+		Assert.Null(Find("wheel2CircleL"));
+		Assert.Null(Find("wheel2CircleR"));
+		Assert.Null(Find("board2"));
+		Assert.NotNull(Find("wheel3CircleL"));
+		Assert.Equal(string.Empty, log.ToString());
+	}
+
 	[Fact]
 	public void SecondAndThirdMenusIgnoreTheFirstWheel()
 	{

@@ -91,6 +91,7 @@ public class Guihualun2 : MonoBehaviour {
 		// never sets hualunNumber2.
 		if (Hualunnumber.FirstHLid == 1) {
 			Hualun1Guistyle.normal.background = Hualun1Grey;
+			Hualun1Guistyle.hover.background = Hualun1Grey;
 			Hualun1Button = false;
 
 				} else if (Hualunnumber.FirstHLid == 2) {

@@ -85,10 +85,19 @@ public class wheelIcon2 : MonoBehaviour
 		// object is ignored by Unity, so repeating this every frame is harmless.
 		if(icon3Wheel.wheel2Disappear)
 		{
+			Destroy(sanL);
+			Destroy(sanR);
+			Destroy(fiveL);
+			Destroy(fiveR);
+			Destroy(circleL);
+			Destroy(circleR);
 			Destroy(squareL);
 			Destroy(squareR);
+			Destroy(lailuoL);
+			Destroy(lailuoR);
 			Destroy(board);
 			Destroy(child2);
+			return;
 		}
 		// When the character reports it has stopped, the third selection screen is requested and
 		// the board and square wheels are frozen together.
@@ -122,8 +131,8 @@ public class wheelIcon2 : MonoBehaviour
 		}
 		
 		
-		// The chosen pieces are re-activated every frame while the choice holds, which also hides
-		// the second selection screen again.
+		// The chosen pieces are re-activated every frame while the choice holds, until a third wheel
+		// is picked, which also hides the second selection screen again.
 		if(wheelID2.wheelNum2==1)
 		{
 			sanL.SetActive(true);

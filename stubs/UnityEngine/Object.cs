@@ -33,6 +33,13 @@ namespace UnityEngine
 		}
 	}
 
+	public class MissingReferenceException : System.Exception
+	{
+		public MissingReferenceException(string message) : base(message)
+		{
+		}
+	}
+
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
@@ -144,8 +151,13 @@ namespace UnityEngine
 			return default(T);
 		}
 
+		// As in Unity, a destroyed object can no longer be used.
 		public void SetActive(bool value)
 		{
+			if (destroyed)
+			{
+				throw new MissingReferenceException(name + " was destroyed");
+			}
 			if (activeSelf == value)
 			{
 				return;
