@@ -56,13 +56,13 @@ public class ChooseLevel : MonoBehaviour {
 		stack.Add( GUI.matrix );
 		
 		Matrix4x4 m = new Matrix4x4();
-		float w = Screen.width; float h = Screen.height;
-		float used = w / h;
+		float screenWidth = Screen.width; float screenHeight = Screen.height;
+		float aspect = screenWidth / screenHeight;
 		
 		offset = Vector3.zero;
 		// Screens narrower than 960:600 scale by width and letterbox vertically. At 800x600, the
 		// factor is 0.833 and the offset y is 50, so content is centred.
-		if( used < (res.x/res.y) ) {
+		if( aspect < (res.x/res.y) ) {
 			guiScaleFactor = Screen.width/res.x;
 			offset.y += (Screen.height - res.y*guiScaleFactor)*0.5f;
 		}

@@ -60,13 +60,13 @@ public class Guihualun1 : MonoBehaviour {
 		stack.Add( GUI.matrix );
 		
 		Matrix4x4 m = new Matrix4x4();
-		float w = Screen.width; float h = Screen.height;
-		float used = w / h;
+		float screenWidth = Screen.width; float screenHeight = Screen.height;
+		float aspect = screenWidth / screenHeight;
 		
 		offset = Vector3.zero;
 		// Letterboxes to 960x600. A wider screen scales by height and centres horizontally, so a
 		// 1920x1080 screen gives a factor of 1.8 and an offset x of 96.
-		if( used < (res.x/res.y) ) {
+		if( aspect < (res.x/res.y) ) {
 			guiScaleFactor = Screen.width/res.x;
 			offset.y += (Screen.height - res.y*guiScaleFactor)*0.5f;
 		}

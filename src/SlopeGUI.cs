@@ -38,17 +38,17 @@ public class SlopeGUI : MonoBehaviour
 		this._didResizeUI = true;
 		stack.Add(GUI.matrix);
 		Matrix4x4 matrix4x4 = new Matrix4x4();
-		float num = (float) Screen.width;
-		float num2 = (float) Screen.height;
-		float num3 = num / num2;
+		float screenWidth = Screen.width;
+		float screenHeight = Screen.height;
+		float aspect = screenWidth / screenHeight;
 		offset = Vector3.zero;
 		// Same fit rule as the other menus: width-limited screens are letterboxed, wider ones
 		// pillarboxed.
-		if (num3 < resolution.x / resolution.y) {
-			guiScaleFactor = (float) Screen.width / resolution.x;
+		if (aspect < resolution.x / resolution.y) {
+			guiScaleFactor = Screen.width / resolution.x;
 			offset.y += (Screen.height - (resolution.y * guiScaleFactor)) * 0.5f;
 		} else {
-			guiScaleFactor = (float) Screen.height / resolution.y;
+			guiScaleFactor = Screen.height / resolution.y;
 			offset.x += (Screen.width - (resolution.x * guiScaleFactor)) * 0.5f;
 		}
 		matrix4x4.SetTRS(offset, Quaternion.identity, Vector3.one * guiScaleFactor);

@@ -51,9 +51,9 @@ public class pController42 : MonoBehaviour {
 		// matching End in the same OnGUI pass.
 		stack.Add(GUI.matrix);
 		Matrix4x4 newMatrix = new Matrix4x4();
-		float r1 = Screen.width;
-		float r2 = Screen.height;
-		float currentAspect = r1 / r2;
+		float screenWidth = Screen.width;
+		float screenHeight = Screen.height;
+		float currentAspect = screenWidth / screenHeight;
 		offset = Vector3.zero;
 		// Letterbox to fit the 960x600 native area: on a 1024x768 screen (aspect 1.33 < 1.6) scale
 		// is 1024/960 ≈ 1.067 and the 640-pixel-high area is centred with a 64-pixel top offset.

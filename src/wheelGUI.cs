@@ -52,10 +52,10 @@ public class wheelGUI : MonoBehaviour {
 		stack.Add(GUI.matrix);  
 		
 		Matrix4x4 s = new Matrix4x4();  
-		float screenScaleHeight = Screen.width;  
-		float screenScaleWidth = Screen.height;  
+		float screenWidth = Screen.width;  
+		float screenHeight = Screen.height;  
 		// Width over height, compared with 960/600 = 1.6.
-		float aspect = screenScaleHeight / screenScaleWidth;  
+		float aspect = screenWidth / screenHeight;  
 		offset = Vector3.zero;  
 		if (aspect < tRef.x / tRef.y)  
 		{  

@@ -62,9 +62,9 @@ public class wheelGUI2 : MonoBehaviour {
 		stack.Add(GUI.matrix);  
 		
 		Matrix4x4 s = new Matrix4x4();  
-		float screenScaleHeight = Screen.width;  
-		float screenScaleWidth = Screen.height;  
-		float aspect = screenScaleHeight / screenScaleWidth;  
+		float screenWidth = Screen.width;  
+		float screenHeight = Screen.height;  
+		float aspect = screenWidth / screenHeight;  
 		offset = Vector3.zero;  
 		if (aspect < tRef.x / tRef.y)  
 		{  
