@@ -86,7 +86,7 @@ public class boxDrop : MonoBehaviour {
 		{
 			timer = true;
 			// Spawns the prefab 1.3 units below the box, then hides the box.
-			GameObject emitted = (GameObject)Instantiate (prefab,transform.position - offset,Quaternion.identity);
+			Instantiate (prefab,transform.position - offset,Quaternion.identity);
 			gameObject.SetActive(false);
 		}	
 	}

@@ -17,12 +17,12 @@ public class explosion : MonoBehaviour {
 		{
 						if (collision.gameObject.tag == "terrain") 
 						{
-								GameObject smokeEe = (GameObject)Instantiate (smoke,transform.position,transform.rotation);
+								Instantiate (smoke,transform.position,transform.rotation);
 								Destroy (gameObject);
 						}
 				if (collision.gameObject.tag == "Player") 
 				{
-					GameObject smokeEe = (GameObject)Instantiate (smoke,transform.position,transform.rotation);
+					Instantiate (smoke,transform.position,transform.rotation);
 					Destroy (gameObject);
 				}
 			

@@ -15,7 +15,7 @@ public class hualun3up : MonoBehaviour {
 	
 	void Start () 
 	{		
-		anim = (tk2dSpriteAnimator)transform.GetComponentInChildren<tk2dSpriteAnimator>();
+		anim = transform.GetComponentInChildren<tk2dSpriteAnimator>();
 		if(anim == null)
 		{  
 			Debug.LogError("wrong");

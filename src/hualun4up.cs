@@ -12,7 +12,7 @@ public class hualun4up : MonoBehaviour {
 	
 	void Start () 
 	{		
-		anim = (tk2dSpriteAnimator)transform.GetComponentInChildren<tk2dSpriteAnimator>();
+		anim = transform.GetComponentInChildren<tk2dSpriteAnimator>();
 		if(anim == null)
 		{  
 			Debug.LogError("wrong");

@@ -15,7 +15,7 @@ public class hualun4up2 : MonoBehaviour {
 	
 	void Start () 
 	{		
-		anim = (tk2dSpriteAnimator)transform.GetComponentInChildren<tk2dSpriteAnimator> ();
+		anim = transform.GetComponentInChildren<tk2dSpriteAnimator> ();
 		timer = GameObject.FindGameObjectWithTag ("timer");
 
 	}
@@ -34,7 +34,7 @@ public class hualun4up2 : MonoBehaviour {
 			idnum ++;
 			if (idnum > 10) 
 			{
-				GameObject fireworkNew = (GameObject)Instantiate(fireworks,transform.position,transform.rotation);
+				Instantiate(fireworks,transform.position,transform.rotation);
 				Destroy(timer);
 			}
 		}
